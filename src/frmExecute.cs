@@ -213,11 +213,12 @@ namespace BCPHelper
 		public void Execute()
 		{
 			// Timer starts before the thread, so elapsed counting begins even if the process start
-			// fails.
+			// fails. The thread starts once the dialog is shown, so its end always finds the dialog
+			// open to close.
 			_Timer.Start();
 			Thread _BCPThread = new Thread(new ThreadStart(ExecuteBCP));
 			_BCPThread.Name = "BCP Execution";
-			_BCPThread.Start();
+			this.Shown += delegate { _BCPThread.Start(); };
 		}
 
 		private void ExecuteBCP()
