@@ -53,6 +53,7 @@ namespace BCPHelper.Tests
 		public void Dispose()
 		{
 			_Server.Kill();
+			Directory.Delete(Folder, true);
 		}
 	}
 
