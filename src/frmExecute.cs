@@ -252,9 +252,14 @@ namespace BCPHelper
 			{
 				_Timer.Stop();
 			}
-			// Runs on the background thread, not the UI thread, after the timer has been stopped.
-			DialogResult = DialogResult.OK;
-			this.Close();
+			// Runs on the background thread after the timer has been stopped, so the close is
+			// handed to the UI thread, unless the dialog has already been closed.
+			if (IsHandleCreated)
+				this.Invoke(new MethodInvoker(delegate
+				{
+					DialogResult = DialogResult.OK;
+					this.Close();
+				}));
 		}
 		private void _Timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
@@ -292,8 +297,10 @@ namespace BCPHelper
 			{
 				// _PID stays 0 until the process has started, so a click before then looks up id
 				// 0; any failure, including a process that already exited, is swallowed.
-				Process _Process = Process.GetProcessById(_PID);
-				_Process.Kill();
+				using(Process _Process = Process.GetProcessById(_PID))
+				{
+					_Process.Kill();
+				}
 			}
 			catch
 			{

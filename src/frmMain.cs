@@ -346,10 +346,7 @@ namespace BCPHelper
 						while(((sr.BaseStream.Position < sr.BaseStream.Length) && (sr.BaseStream.Position < 2097152)))
 						{
 							char[] cb = new char[BufferSize];
-							sr.ReadBlock(cb,0,BufferSize);
-							// Appends the whole block, so a short final read adds trailing null
-							// chars to the text.
-							sb.Append(cb);
+							sb.Append(cb,0,sr.ReadBlock(cb,0,BufferSize));
 						}
 					}
 					sr.DiscardBufferedData();
@@ -363,6 +360,9 @@ namespace BCPHelper
 					catch (Exception ex)
 					{
 						MessageBox.Show(ex.Message ,"Could not view file");
+					}
+					finally
+					{
 						frmView1.Dispose();
 					}
 
@@ -492,7 +492,7 @@ namespace BCPHelper
 			}
 			else
 			{
-				if (txtFormatFile.Text.Length == 0)
+				if (FormatFile.Length == 0)
 				{
 					MessageBox.Show("You must enter a format.","Interactive BCP mode disabled");
 					return string.Empty;
@@ -517,8 +517,9 @@ namespace BCPHelper
 			if (chkboxQuoted.Checked)
 				sb.Append("-q ");
 
-			// Hints only apply to imports: gbHint is enabled just when IN is selected.
-			if (gbHint.Enabled)
+			// Hints only apply to imports: gbHint is enabled just when IN is selected on the main
+			// tab, and a batch line takes them only when its own action is IN too.
+			if (gbHint.Enabled && Action == "IN")
 			{
 				StringBuilder sbHints = new StringBuilder();
 

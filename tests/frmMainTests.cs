@@ -278,6 +278,11 @@ namespace BCPHelper.Tests
 			Click("btnBatchBuild_Click");
 			string line = "BCP \"Store.dbo.{0}\" OUT \"/out/{0}.dat\" -S" + _StandIns.Server + " -U\"sa\" -P\"\" -m10 -f\"/out/{0}.fmt\" -c -a4096 " + Environment.NewLine;
 			Assert.Equal(string.Format(line, "Items") + string.Format(line, "Tags"), Text("txtBatchBCP"));
+			Set("chkUseInbuiltFormats", false);
+			Click("btnBatchClear_Click");
+			using (Closing("Interactive BCP mode disabled"))
+				Click("btnBatchBuild_Click");
+			Assert.Equal((string.Format(line, "Items") + string.Format(line, "Tags")).Replace("-c ", ""), Text("txtBatchBCP"));
 		}
 
 		[Fact]
@@ -289,6 +294,7 @@ namespace BCPHelper.Tests
 			Process.Start("chmod", "+x " + quick + "/BCP").WaitForExit();
 			string path = Environment.GetEnvironmentVariable("PATH");
 			Environment.SetEnvironmentVariable("PATH", quick + ":" + path);
+			Control.CheckForIllegalCrossThreadCalls = true;
 			for (int i = 0; i < 5; i++)
 			{
 				using (frmExecute ef = new frmExecute("\"None.dbo.None\" OUT \"none.dat\"", ""))
@@ -298,6 +304,7 @@ namespace BCPHelper.Tests
 					Assert.Equal(DialogResult.OK, ef.ShowDialog());
 				}
 			}
+			Control.CheckForIllegalCrossThreadCalls = false;
 			Environment.SetEnvironmentVariable("PATH", path);
 		}
 	}
