@@ -67,7 +67,7 @@ namespace BCPHelper
 			this.lblVersion = new System.Windows.Forms.Label();
 			this.cbVersion = new System.Windows.Forms.ComboBox();
 			this.lblColumnTerm = new System.Windows.Forms.Label();
-			this.txtColumTerm = new System.Windows.Forms.TextBox();
+			this.txtColumnTerm = new System.Windows.Forms.TextBox();
 			this.lblRowTerm = new System.Windows.Forms.Label();
 			this.txtRowTerm = new System.Windows.Forms.TextBox();
 			this.gbOptions = new System.Windows.Forms.GroupBox();
@@ -92,7 +92,7 @@ namespace BCPHelper
 			this.label2 = new System.Windows.Forms.Label();
 			this.txtRowsBatch = new System.Windows.Forms.TextBox();
 			this.chkboxTABLOCK = new System.Windows.Forms.CheckBox();
-			this.chkbocCC = new System.Windows.Forms.CheckBox();
+			this.chkboxCC = new System.Windows.Forms.CheckBox();
 			this.chkboxTriggers = new System.Windows.Forms.CheckBox();
 			this.tbBatch = new System.Windows.Forms.TabPage();
 			this.gbBatch = new System.Windows.Forms.GroupBox();
@@ -481,7 +481,7 @@ namespace BCPHelper
 				this.chkUseInbuiltFormats,
 				this.gbFormatTypes,
 				this.lblColumnTerm,
-				this.txtColumTerm,
+				this.txtColumnTerm,
 				this.lblRowTerm,
 				this.txtRowTerm});
 			this.gbDataType.Location = new System.Drawing.Point(8, 8);
@@ -567,11 +567,11 @@ namespace BCPHelper
 			this.lblColumnTerm.Size = new System.Drawing.Size(120, 16);
 			this.lblColumnTerm.Text = "Field terminator";
 			// 
-			// txtColumTerm
+			// txtColumnTerm
 			// 
-			this.txtColumTerm.Location = new System.Drawing.Point(136, 148);
-			this.txtColumTerm.Size = new System.Drawing.Size(112, 20);
-			this.toolTip.SetToolTip(this.txtColumTerm, "-t: the field terminator. Empty keeps the default.");
+			this.txtColumnTerm.Location = new System.Drawing.Point(136, 148);
+			this.txtColumnTerm.Size = new System.Drawing.Size(112, 20);
+			this.toolTip.SetToolTip(this.txtColumnTerm, "-t: the field terminator. Empty keeps the default.");
 			// 
 			// lblRowTerm
 			// 
@@ -702,7 +702,7 @@ namespace BCPHelper
 				this.label2,
 				this.txtRowsBatch,
 				this.chkboxTABLOCK,
-				this.chkbocCC,
+				this.chkboxCC,
 				this.chkboxTriggers});
 			this.gbHint.Enabled = false;
 			this.gbHint.Location = new System.Drawing.Point(8, 8);
@@ -752,12 +752,12 @@ namespace BCPHelper
 			this.chkboxTABLOCK.Text = "TABLOCK";
 			this.toolTip.SetToolTip(this.chkboxTABLOCK, "-h TABLOCK: a table lock for the whole copy.");
 			// 
-			// chkbocCC
+			// chkboxCC
 			// 
-			this.chkbocCC.Location = new System.Drawing.Point(8, 120);
-			this.chkbocCC.Size = new System.Drawing.Size(240, 20);
-			this.chkbocCC.Text = "CHECK_CONSTRAINTS";
-			this.toolTip.SetToolTip(this.chkbocCC, "-h CHECK_CONSTRAINTS: the constraints are checked.");
+			this.chkboxCC.Location = new System.Drawing.Point(8, 120);
+			this.chkboxCC.Size = new System.Drawing.Size(240, 20);
+			this.chkboxCC.Text = "CHECK_CONSTRAINTS";
+			this.toolTip.SetToolTip(this.chkboxCC, "-h CHECK_CONSTRAINTS: the constraints are checked.");
 			// 
 			// chkboxTriggers
 			// 

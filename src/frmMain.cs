@@ -41,7 +41,7 @@ namespace BCPHelper
 		private System.Windows.Forms.TabPage tbOptions;
 		private System.Windows.Forms.GroupBox gbDataType;
 		private System.Windows.Forms.TextBox txtRowTerm;
-		private System.Windows.Forms.TextBox txtColumTerm;
+		private System.Windows.Forms.TextBox txtColumnTerm;
 		private System.Windows.Forms.Label lblRowTerm;
 		private System.Windows.Forms.Label lblColumnTerm;
 		private System.Windows.Forms.ComboBox cbVersion;
@@ -81,7 +81,7 @@ namespace BCPHelper
 		private System.Windows.Forms.TextBox txtOrder;
 		private System.Windows.Forms.Label lblOrder;
 		private System.Windows.Forms.CheckBox chkboxTABLOCK;
-		private System.Windows.Forms.CheckBox chkbocCC;
+		private System.Windows.Forms.CheckBox chkboxCC;
 		private System.Windows.Forms.CheckBox chkboxTriggers;
 		private System.Windows.Forms.GroupBox gbOptions;
 		private System.Windows.Forms.TextBox txtMaxErrors;
@@ -423,7 +423,7 @@ namespace BCPHelper
 		/// direction, data file (not for FORMAT), server, security, files, then options. Returns an
 		/// empty string when inbuilt formats are off and no format file is entered.
 		/// </summary>
-		private string BuildBCP(string Server, string SQL, string Action, string DataFile, string FormatFile, string OuputFile, string ErrorFile)
+		private string BuildBCP(string Server, string SQL, string Action, string DataFile, string FormatFile, string OutPutFile, string ErrorFile)
 		{
 			StringBuilder sb = new StringBuilder();
 
@@ -452,7 +452,7 @@ namespace BCPHelper
 				sb.Append("-P").Append(QUOTE).Append(txtPassword.Text).Append(QUOTE).Append(" ");
 			}
 			
-			if (OuputFile.Length > 0) sb.Append("-o").Append(QUOTE).Append(OuputFile).Append(QUOTE).Append(" ");
+			if (OutPutFile.Length > 0) sb.Append("-o").Append(QUOTE).Append(OutPutFile).Append(QUOTE).Append(" ");
 
 			if (ErrorFile.Length > 0) sb.Append("-e").Append(QUOTE).Append(ErrorFile).Append(QUOTE).Append(" ");
 
@@ -501,7 +501,7 @@ namespace BCPHelper
 
 			if (txtRowTerm.Text .Length > 0) sb.Append("-r").Append(txtRowTerm.Text).Append(" ");
 
-			if (txtColumTerm .Text.Length > 0) sb.Append("-t").Append(txtColumTerm.Text).Append(" ");
+			if (txtColumnTerm .Text.Length > 0) sb.Append("-t").Append(txtColumnTerm.Text).Append(" ");
 
 			sb.Append("-a").Append(txtPacketSize.Text).Append(" ");
 
@@ -538,7 +538,7 @@ namespace BCPHelper
 					sbHints.Append("TABLOCK").Append(",");
 				}
 				
-				if (chkbocCC.Checked)
+				if (chkboxCC.Checked)
 				{
 					sbHints.Append("CHECK_CONSTRAINTS").Append(",");
 				}

@@ -149,7 +149,7 @@ namespace BCPHelper.Tests
 			Set("txtPassword", "pw");
 			Set("txtFirstRow", "2");
 			Set("txtLastRow", "5");
-			Set("txtColumTerm", ",");
+			Set("txtColumnTerm", ",");
 			Set("rbUniChar", true);
 			Set("chkboxNULL", true);
 			Click("btnSHOW_Click");
