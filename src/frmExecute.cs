@@ -32,9 +32,6 @@ namespace BCPHelper
 		private System.ComponentModel.Container components = null;
 		private int _CountOfTime = 0;
 		private int _PID = 0;
-		/// <summary>
-		/// Initial
-		/// </summary>
 		public frmExecute()
 		{
 			//
@@ -288,7 +285,7 @@ namespace BCPHelper
 				// One decimal place, e.g. 1572864 bytes gives 1.5 MB.
 				return Convert.ToString(Math.Round((double)_FileSize / (1024 * 1024),1)) + " MB";
 			}
-			return Convert.ToString(Math.Round((double)_FileSize / (1024),1)) + " KB";
+			return Convert.ToString(Math.Round((double)_FileSize / 1024,1)) + " KB";
 		}
 
 		private void btnKill_Click(object sender, System.EventArgs e)

@@ -191,7 +191,7 @@ namespace BCPHelper
 			}
 			else
 			{
-				Application.Run(new frmMain(args[0].ToString()));
+				Application.Run(new frmMain(args[0]));
 			}
 			
 
@@ -552,8 +552,7 @@ namespace BCPHelper
 				// in quotes, e.g. "TABLOCK,FIRE_TRIGGERS".
 				if (sbHints.Length >1)
 				{
-					string s = sbHints.Remove(sbHints.Length - 1,1).ToString();
-					sb.Append("-h").Append(QUOTE).Append(s).Append(QUOTE).Append(" ");
+					sb.Append("-h").Append(QUOTE).Append(sbHints.Remove(sbHints.Length - 1,1).ToString()).Append(QUOTE).Append(" ");
 				}
 
 				if (txtRowsBatch.Text.Length > 0)
@@ -830,7 +829,7 @@ namespace BCPHelper
 		private void tbConnection_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Any tab other than the first counts as the batch screen.
-			_IsBatchScreen = (tbConnection.SelectedIndex == 0)?false:true;
+			_IsBatchScreen = tbConnection.SelectedIndex != 0;
 		}
 
 		/// <summary>
@@ -872,7 +871,7 @@ namespace BCPHelper
 				// Drops the schema: text after the first dot. Two schemas with the same table name
 				// produce the same file names.
 				Short = SQL.Substring(SQL.IndexOf(".",0,SQL.Length) +1);
-				SQL = SQL = string.Format("{0}.{1}",cmbBatchDB.SelectedValue.ToString() ,SQL);
+				SQL = string.Format("{0}.{1}",cmbBatchDB.SelectedValue.ToString() ,SQL);
 
 				Action = string.Empty;
 
@@ -932,15 +931,13 @@ namespace BCPHelper
 
 			if (_SaveFileDialog .ShowDialog() == DialogResult.OK)
 			 {
-				 FileStream fs; 
-				 if ((fs = (FileStream)_SaveFileDialog .OpenFile()) != null)
+				 Stream fs; 
+				 if ((fs = _SaveFileDialog .OpenFile()) != null)
 				 {
 				 
 					// UTF8Encoding without arguments writes no byte-order mark, so cmd reads the
 					// first line of the saved script without stray bytes.
-					UTF8Encoding auEncoding = new UTF8Encoding();
-
-					byte[] sbuffer = auEncoding.GetBytes(txtBatchBCP.Text);
+					byte[] sbuffer = new UTF8Encoding().GetBytes(txtBatchBCP.Text);
 					 
 					 fs.Write(sbuffer, 0 ,sbuffer.Length);
 					 fs.Flush();
